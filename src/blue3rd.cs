@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class blue3rd : MonoBehaviour {
+	public int move;
+	public float rotspeed = 10f;
+	// Use this for initialization
+	void Start ()
+	{
+		// Starts turned 120 degrees, one third from red.
+		transform.Rotate (0, 0, 120);
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+		if (Input.GetKeyDown (KeyCode.Mouse0)) 
+		{
+			move = 1;
+		}
+		
+		if (Input.GetKeyUp (KeyCode.Mouse0))
+		{
+			move = 0; 
+		}
+		
+		if (move == 1) 
+		{
+			transform.Rotate(0, 0, -rotspeed * Time.deltaTime*30);
+		}
+	}
+}

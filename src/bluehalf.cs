@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class bluehalf : MonoBehaviour {
+	public int move;
+	public float rotspeed = 10f;
+	// Use this for initialization
+	void Start ()
+	{
+		// Starts turned 180 degrees so this half sits opposite the red half.
+		transform.Rotate (0, 0, 180);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if (Input.GetKeyDown (KeyCode.Mouse0)) 
+		{
+			move = 1;
+		}
+		
+		if (Input.GetKeyUp (KeyCode.Mouse0))
+		{
+			move = 0; 
+		}
+		
+		if (move == 1) 
+		{
+			// Turns clockwise at rotspeed times 30 degrees per second, 300 at the default.
+			transform.Rotate(0, 0, -rotspeed * Time.deltaTime*30);
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class green3rd : MonoBehaviour {
+	public int move;
+	public float rotspeed = 10f;
+	// Use this for initialization
+	void Start () 
+	{
+		// Starts turned 240 degrees, two thirds from red.
+		transform.Rotate (0, 0, 240);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if (Input.GetKeyDown (KeyCode.Mouse0)) 
+		{
+			move = 1;
+		}
+		
+		if (Input.GetKeyUp (KeyCode.Mouse0))
+		{
+			move = 0; 
+		}
+		
+		if (move == 1) 
+		{
+			transform.Rotate(0, 0, -rotspeed * Time.deltaTime*30);
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class redcollision : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	/// <summary>
+	/// A "maw" hit costs a life; a "red" hit scores a point.
+	/// </summary>
+	void OnTriggerEnter2D (Collider2D col) 
+	{
+		if (col.gameObject.tag == "maw") 
+		{
+			Destroy (gameObject);
+			lives.zycia--;
+		}
+		if (col.gameObject.tag == "red") 
+		{
+			Destroy (gameObject);
+			scoreamanage.score++;
+		}
+
+	}
+}
