@@ -20,7 +20,6 @@ namespace UnityEngine {
 		public static void LoadLevel (string name) {
 			load = null;
 			objects.Clear ();
-			contacts.Clear ();
 			GUI.buttons.Clear ();
 			scenes[name] ();
 		}
@@ -62,7 +61,6 @@ namespace UnityEngine {
 				GUI.click = null;
 				OnGUI ();
 			}
-			Input.down = Input.up = false;
 			Time.time += Time.deltaTime;
 			if (load != null)
 				LoadLevel (load);
