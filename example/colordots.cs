@@ -97,8 +97,9 @@ public static class colordots {
 			Console.WriteLine ($"  button \"{text}\" at {r.x},{r.y} size {r.width}x{r.height}");
 		foreach (var g in Engine.objects) {
 			var p = g.transform.position;
-			if (g.GetComponent<Text> () != null)
-				Console.WriteLine ($"  {g.name}: \"{g.GetComponent<Text> ().text}\"");
+			var label = g.GetComponent<Text> ();
+			if (label != null)
+				Console.WriteLine ($"  {g.name}: \"{label.text}\"");
 			else if (g.GetComponent<dot_behave> () != null)
 				Console.WriteLine ($"  {g.name} dot at {p.x:0.00},{p.y:0.00}");
 			else if (g.GetComponent<destroyon0> () != null)
