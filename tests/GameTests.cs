@@ -48,6 +48,12 @@ public class GameTests {
 		Engine.Frame ();
 	}
 
+	// x ±4.5 or y ±6, where the spawner puts a new dot.
+	static void AssertOnAnEdge (GameObject dot) {
+		var p = dot.transform.position;
+		Assert.True (Math.Abs (p.x) == 4.5f || Math.Abs (p.y) == 6f, $"{p.x},{p.y}");
+	}
+
 	static GameObject Launch (GameObject dot, float x, float y) {
 		return Object.Instantiate (dot, new Vector3 (x, y, 0), Quaternion.identity);
 	}
@@ -84,8 +90,7 @@ public class GameTests {
 		Engine.Click (300, 225);
 		for (int i = 0; i < 600 && Dots ().Length == 0; i++)
 			Engine.Frame ();
-		var p = Dots ()[0].transform.position;
-		Assert.True (Math.Abs (p.x) == 4.5f || Math.Abs (p.y) == 6f, $"{p.x},{p.y}");
+		AssertOnAnEdge (Dots ()[0]);
 	}
 
 	[Theory]
@@ -99,8 +104,7 @@ public class GameTests {
 		for (int frame = 0; frame < 90 * 60; frame++) {
 			Engine.Frame ();
 			foreach (var dot in Dots ()) {
-				var p = dot.transform.position;
-				Assert.True (Math.Abs (p.x) == 4.5f || Math.Abs (p.y) == 6f, $"{p.x},{p.y}");
+				AssertOnAnEdge (dot);
 				Assert.True (frame - last >= 42, $"dots {frame - last} frames apart");
 				last = frame;
 				seen.Add (dot.name);
