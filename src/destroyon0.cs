@@ -13,7 +13,7 @@ public class destroyon0 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (lives.zycia == 0) {
+		if (lives.zycia <= 0) {
 						Destroy (this.gameObject);
 				} 
 	}

@@ -40,7 +40,7 @@ public class lives : MonoBehaviour
 								text.text = "I";
 						}
 		
-						if (zycia == 0) {
+						if (zycia <= 0) {
 								text.text = " ";
 								menus.menu = 1;
 								

@@ -21,7 +21,7 @@ public class menus : MonoBehaviour {
 		if (menu == 1) 
 		{
 			// Difficulty buttons appear only while lives remain.
-			if (lives.zycia != 0) 
+			if (lives.zycia > 0) 
 			{
 				// Diff 0, 1 and 2 pick two, three or four colours in the player and spawn scripts.
 				if (GUI.Button (new Rect (Screen.width/4, Screen.height/4, Screen.width/2, 50), "Easy, 2 colors"))
@@ -42,7 +42,7 @@ public class menus : MonoBehaviour {
 					menu =0;				
 				}
 			}
-			if (lives.zycia == 0) 
+			if (lives.zycia <= 0) 
 			{
 			
 			if (GUI.Button (new Rect (Screen.width/4, Screen.height/2+50, Screen.width/2, 50), "Play again!"))

@@ -157,15 +157,20 @@ public class GameTests {
 		}
 	}
 
-	[Fact]
-	public void AtZeroLivesTheWheelAndDotsGoAndOnlyPlayAgainShows () {
+	[Theory]
+	[InlineData (4.5f, 0)]
+	// Two dots that reach the maw in one frame take the last life and one more.
+	[InlineData (3f, -1)]
+	public void AtZeroLivesTheWheelAndDotsGoAndOnlyPlayAgainShows (float x, int left) {
 		Object.Destroy (spawner.gameObject);
 		Play (1);
 		lives.zycia = 1;
-		Launch (spawner.blue_dot, 0, 3);
-		Launch (spawner.green_dot, 4.5f, 0);
+		var dots = new[] { Launch (spawner.blue_dot, 0, 3), Launch (spawner.blue_dot, x, 0) };
+		Engine.Frame ();
+		foreach (var dot in dots)
+			dot.GetComponent<dot_behave> ().scale = 0.2f;
 		Engine.Wait (2);
-		Assert.Equal ((0, 1), (lives.zycia, menus.menu));
+		Assert.Equal ((left, 1), (lives.zycia, menus.menu));
 		Assert.Equal (" ", Label<lives> ());
 		Assert.Equal ("", Wheel ());
 		Assert.Empty (Dots ());
